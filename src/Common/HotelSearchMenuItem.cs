@@ -19,8 +19,8 @@ namespace Travelport.Smartpoint.Plugins.HotelSearchPlugin.Common
         {
             // The header text is also what the flex-layout toolbar check matches on, so changing
             // this resource changes that lookup too.
-            Header = Resources.HotelSearchMenuItemText;
-            InputGestureText = Resources.HotelSearchMenuItemKeyword;
+            Header = Properties.Resources.HotelSearchMenuItemText;
+            InputGestureText = Properties.Resources.HotelSearchMenuItemKeyword;
             // The plugin helper is resolved at click time, so it need not be registered when the
             // item is created; the window opens full screen on the configured route.
             Click += (s, e) => SmartpointContainer.Instance.Resolve<IPluginHelperWrapper>().ShowWindow(Settings.Default.RouteOption, true);
