@@ -46,6 +46,12 @@ namespace Travelport.Smartpoint.HybridCommonModule.Interfaces
         ISmartTerminalWindow GetCurrentSmartTerminalWindow();
 
         /// <summary>
+        /// Gets the open terminal windows
+        /// </summary>
+        /// <returns>the open terminal windows</returns>
+        IEnumerable<ISmartTerminalWindow> GetSmartTerminalWindows();
+
+        /// <summary>
         /// Gets the search menu's items in grid view
         /// </summary>
         /// <param name="smartpointUserControl">the terminal window's user control</param>
